@@ -1,0 +1,33 @@
+using System;
+using System.Drawing.Imaging;
+using FormTools.Components;
+using AxWMPLib;
+using DigiCustomControls;
+using DGApplication.UI.WinForms;
+using Tools;
+using System.Runtime.CompilerServices;
+using Wireless.Transceiver;
+using System.Windows.Forms;
+
+namespace LanbeVex
+{
+    public partial class frmMain : AwareForm
+    {
+        private delegate void delVoidEmpty();
+
+        #region "Delegates"
+
+        private delegate void delTimedEventHandler(object sender, System.Timers.ElapsedEventArgs e);
+
+        private delegate void delEventHandler(object sender, EventArgs e);
+
+        private delegate void delCountDownEndDelegate(object sender, CountDown.CountdownEndEventArgs e);
+
+        /// <summary>
+        /// Inside frmMain this name hides System.Windows.Forms.MethodInvoker, so MethodInvoker here
+        /// takes a RemoteEventArgs argument.
+        /// </summary>
+        private delegate void MethodInvoker(RemoteEventArgs e);
+        #endregion
+    }
+}
