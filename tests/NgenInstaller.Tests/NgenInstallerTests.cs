@@ -1,0 +1,67 @@
+using System;
+using System.Collections;
+using System.Configuration.Install;
+using System.Diagnostics;
+using System.IO;
+using System.Runtime.InteropServices;
+using Xunit;
+
+public class NgenInstallerTests
+{
+    [DllImport("libc")] static extern int dup(int fd);
+    [DllImport("libc")] static extern int dup2(int fd, int fd2);
+
+    static string TempFolder()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        return dir;
+    }
+
+    // Runs Install as the installer host would, with the child processes' standard output
+    // (where the ngen stand-in prints) sent to a file.
+    static string Install(string drive, string assemblyPath)
+    {
+        Environment.SetEnvironmentVariable("SystemDrive", drive);
+        Console.SetIn(new StringReader(""));
+        var installer = new NgenInstaller.NgenInstaller { Context = new InstallContext() };
+        installer.Context.Parameters["assemblypath"] = assemblyPath;
+        string log = Path.Combine(drive, "stdout.txt");
+        Console.Out.Flush();
+        int saved = dup(1);
+        using (var file = new FileStream(log, FileMode.Create))
+        {
+            dup2(file.SafeFileHandle.DangerousGetHandle().ToInt32(), 1);
+            try { installer.Install(new Hashtable()); }
+            finally { dup2(saved, 1); }
+        }
+        return File.ReadAllText(log);
+    }
+
+    [Fact]
+    public void InstallCreatesDataFolderAndRunsNgenOnTheAssembly()
+    {
+        string drive = TempFolder();
+        string assembly = typeof(NgenInstaller.NgenInstaller).Assembly.Location;
+
+        string output = Install(drive, assembly);
+
+        Assert.True(Directory.Exists(drive + "\\Trivia Production Suite Data"));
+        Assert.Contains("ngen install " + assembly, output);
+    }
+
+    [Fact]
+    public void InstallKillsRunningCopiesOfTheProgramOnlyWhenMoreThanOne()
+    {
+        string drive = TempFolder();
+        string exe = Path.Combine(drive, "TalentHunt");
+        File.Copy("/bin/sleep", exe);
+        Process one = Process.Start(exe, "60");
+        Install(drive, typeof(NgenInstaller.NgenInstaller).Assembly.Location);
+        Assert.False(one.HasExited);
+
+        Process two = Process.Start(exe, "60");
+        Install(drive, typeof(NgenInstaller.NgenInstaller).Assembly.Location);
+        Assert.True(one.WaitForExit(5000) && two.WaitForExit(5000));
+    }
+}

@@ -1,0 +1,9 @@
+#!/bin/bash
+# The one command that builds everything and runs every test (see README.md).
+set -e
+cd "$(dirname "$0")/.."
+export MONO_IOMAP=all
+dotnet build LanbeVex.sln
+# The ngen stand-in goes where NgenInstaller looks for ngen.exe: Mono's runtime directory.
+cp stubs/ngen/bin/Debug/net48/ngen.exe /usr/lib/mono/4.5/ngen.exe
+xvfb-run -a dotnet test LanbeVex.sln --no-build
