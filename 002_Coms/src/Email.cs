@@ -112,7 +112,9 @@ namespace Coms
                     try
                     {
                         Out.Port = ports[port++];
-                        await Out.SendMailAsync(Message);
+                        // Mono's SmtpClient raises SendCompleted before it is free again, so an awaited
+                        // retry on the same client fails as busy; Send on a pool thread does not.
+                        await Task.Run(() => Out.Send(Message));
                         sent = true;
                     }
                     catch (Exception e)

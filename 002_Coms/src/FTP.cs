@@ -28,7 +28,7 @@ namespace Coms
             FtpWebResponse Response = FWR.GetResponse() as FtpWebResponse;
             using(Response)
             using (StreamReader Out = new StreamReader(Response.GetResponseStream()))
-                return Out.ReadToEnd().Split(Environment.NewLine.ToCharArray(), StringSplitOptions.RemoveEmptyEntries).Skip(2).ToArray();
+                return Out.ReadToEnd().Split("\r\n".ToCharArray(), StringSplitOptions.RemoveEmptyEntries).Skip(2).ToArray();
         }
 
         public static void GetFile(String FilePath, String TargetDir, String File)
