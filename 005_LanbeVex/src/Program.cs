@@ -8,7 +8,7 @@ using DGApplication;
 using DGApplication.UI.WinForms;
 using Nito.AsyncEx;
 using Tools;
-using Wireless.Transceiver;
+using Wireless;
 
 namespace LanbeVex
 {

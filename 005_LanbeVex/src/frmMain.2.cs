@@ -1,4 +1,3 @@
-using DigiCustomControls;
 using DigiUserControls;
 using LanbeVex.Classes;
 using LanbeVex.Forms;
@@ -11,7 +10,7 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
 using Wireless;
-using Wireless.Transceiver;
+using static Wireless.Transceiver;
 using System.Linq;
 
 namespace LanbeVex

@@ -2,11 +2,10 @@ using System;
 using System.Drawing.Imaging;
 using FormTools.Components;
 using AxWMPLib;
-using DigiCustomControls;
 using DGApplication.UI.WinForms;
 using Tools;
 using System.Runtime.CompilerServices;
-using Wireless.Transceiver;
+using static Wireless.Transceiver;
 using System.Windows.Forms;
 
 namespace LanbeVex
