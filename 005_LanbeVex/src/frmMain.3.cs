@@ -276,6 +276,7 @@ namespace LanbeVex
 
             //when media file is not specified and Any key is pressed to start performance
             frmActivePerformance = new MediaForm();
+            frmActivePerformance.FormClosing += vlcPlayer_FormClosing;
             // A file with no extension is played as NonMedia, with no file check and no bio
             // update.
             if (!string.IsNullOrEmpty(fextension))

@@ -602,12 +602,13 @@ namespace LanbeVex
                 LanbeVex.Forms.frmResultBoard.Instance.lblTotalScore.Text = (Convert.ToInt32(LanbeVex.Forms.frmResultBoard.Instance.lblTotalScore.Text) + 1).ToString();
             }
 
-            // Once strikes reach the total-buzz limit in cube mode, the performance is stopped and
-            // voting is toggled off by reusing the two button handlers with null arguments.
+            // Once strikes reach the total-buzz limit in cube mode, voting is toggled off and the
+            // performance is stopped by reusing the two button handlers with null arguments; voting
+            // goes first, as for pads, since ending the performance may itself stop voting.
             if (s.Buzzes >= Convert.ToInt32(txtTotalBuzz.Text) && rdbTriviaCubes.Checked)
             {
-                btnStartPerformance_Click(null, null);
                 btnStartVote_Click(null, null);
+                btnStartPerformance_Click(null, null);
             }
         }
     }

@@ -1,0 +1,76 @@
+namespace LanbeVex.Forms
+{
+    partial class frmFlashPlayer2
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            gLabel.cBlendItems cBlendItems1 = new gLabel.cBlendItems();
+            this.lblWinner = new gLabel.gLabel();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
+            this.SuspendLayout();
+            // 
+            // lblWinner
+            // 
+            this.lblWinner.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblWinner.Font = new System.Drawing.Font("Arial", 72F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            cBlendItems1.iColor = new System.Drawing.Color[] {
+        System.Drawing.Color.Red,
+        System.Drawing.Color.Orange,
+        System.Drawing.Color.Gold,
+        System.Drawing.Color.LimeGreen,
+        System.Drawing.Color.DeepSkyBlue,
+        System.Drawing.Color.Violet};
+            cBlendItems1.iPoint = new float[] {
+        0F,
+        0.2F,
+        0.4F,
+        0.6F,
+        0.8F,
+        1F};
+            this.lblWinner.ForeColorBlend = cBlendItems1;
+            this.lblWinner.Glow = 8;
+            this.lblWinner.GlowColor = System.Drawing.Color.White;
+            this.lblWinner.Location = new System.Drawing.Point(0, 0);
+            this.lblWinner.Name = "lblWinner";
+            this.lblWinner.Pulse = true;
+            this.lblWinner.PulseSpeed = 25;
+            this.lblWinner.Size = new System.Drawing.Size(800, 600);
+            this.lblWinner.TabIndex = 0;
+            this.lblWinner.Text = "The Winner";
+            this.lblWinner.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblWinner.Click += new System.EventHandler(this.frmFlashPlayer2_Close);
+            // 
+            // timer1
+            // 
+            this.timer1.Enabled = true;
+            this.timer1.Interval = 150;
+            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            // 
+            // frmFlashPlayer2
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.Black;
+            this.ClientSize = new System.Drawing.Size(800, 600);
+            this.Controls.Add(this.lblWinner);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.KeyPreview = true;
+            this.Name = "frmFlashPlayer2";
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmFlashPlayer2_Close);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private gLabel.gLabel lblWinner;
+        private System.Windows.Forms.Timer timer1;
+    }
+}
