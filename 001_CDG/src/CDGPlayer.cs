@@ -516,7 +516,7 @@ namespace CDG
                     Scroll(Packet, false);
                     break;
                 case "CDG_INST_SCROLL_COPY":
-                    Scroll(Packet, false);
+                    Scroll(Packet, true);
                     break;
                 case "CDG_INST_DEF_TRANSP_COL":
                     DefineTransparentColor(Packet);
@@ -560,6 +560,7 @@ namespace CDG
         {
             //a 4bit value tells us which color to use
             int ColorIndex = Convert.ToInt32(packet.arBytData[0] & 0x0F);
+            BorderColorIndex = ColorIndex;
             // Fills the 6-pixel side columns and the 12-pixel top and bottom rows, leaving 294x204
             // inside.
             for (int y = 0; y <=215; y++)
@@ -834,7 +835,7 @@ namespace CDG
                     // reads palette indexes shifted by the fine scroll offsets.
                     if ((h >= 0 && h < TILE_HEIGHT||
                        (h >= (204)) ||
-                        w >= 0 && w < 6) || w >= CDG_FULL_WIDTH)
+                        w >= 0 && w < 6) || w >= CDG_FULL_WIDTH - TILE_WIDTH)
                     {
                         PSurface.RGBData[h, w] = ColorTable[BorderColorIndex];
                     }
