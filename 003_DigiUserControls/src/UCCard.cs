@@ -28,7 +28,7 @@ namespace DigiUserControls
             _startColor = txtContent.StartColor;
             _endColor = txtContent.EndColor;
             _oldStartColor = txtContent.StartColor;
-            _oldEndColor = txtContent.StartColor;
+            _oldEndColor = txtContent.EndColor;
         }
 
         /// <summary>
