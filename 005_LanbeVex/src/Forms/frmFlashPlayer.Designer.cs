@@ -10,14 +10,14 @@ namespace LanbeVex.Forms
         {
             this.components = new System.ComponentModel.Container();
             gLabel.cBlendItems cBlendItems1 = new gLabel.cBlendItems();
-            this.lblTie = new gLabel.gLabel();
+            this.lblFlash = new gLabel.gLabel();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
-            // lblTie
+            // lblFlash
             // 
-            this.lblTie.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lblTie.Font = new System.Drawing.Font("Arial", 72F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblFlash.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblFlash.Font = new System.Drawing.Font("Arial", 72F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             cBlendItems1.iColor = new System.Drawing.Color[] {
         System.Drawing.Color.Red,
         System.Drawing.Color.Orange,
@@ -32,18 +32,18 @@ namespace LanbeVex.Forms
         0.6F,
         0.8F,
         1F};
-            this.lblTie.ForeColorBlend = cBlendItems1;
-            this.lblTie.Glow = 8;
-            this.lblTie.GlowColor = System.Drawing.Color.White;
-            this.lblTie.Location = new System.Drawing.Point(0, 0);
-            this.lblTie.Name = "lblTie";
-            this.lblTie.Pulse = true;
-            this.lblTie.PulseSpeed = 25;
-            this.lblTie.Size = new System.Drawing.Size(800, 600);
-            this.lblTie.TabIndex = 0;
-            this.lblTie.Text = "It's a tie!";
-            this.lblTie.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lblTie.Click += new System.EventHandler(this.frmFlashPlayer_Close);
+            this.lblFlash.ForeColorBlend = cBlendItems1;
+            this.lblFlash.Glow = 8;
+            this.lblFlash.GlowColor = System.Drawing.Color.White;
+            this.lblFlash.Location = new System.Drawing.Point(0, 0);
+            this.lblFlash.Name = "lblFlash";
+            this.lblFlash.Pulse = true;
+            this.lblFlash.PulseSpeed = 25;
+            this.lblFlash.Size = new System.Drawing.Size(800, 600);
+            this.lblFlash.TabIndex = 0;
+            this.lblFlash.Text = "It's a tie!";
+            this.lblFlash.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblFlash.Click += new System.EventHandler(this.frmFlashPlayer_Close);
             // 
             // timer1
             // 
@@ -57,7 +57,7 @@ namespace LanbeVex.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Black;
             this.ClientSize = new System.Drawing.Size(800, 600);
-            this.Controls.Add(this.lblTie);
+            this.Controls.Add(this.lblFlash);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.KeyPreview = true;
             this.Name = "frmFlashPlayer";
@@ -70,7 +70,7 @@ namespace LanbeVex.Forms
 
         #endregion
 
-        private gLabel.gLabel lblTie;
+        protected gLabel.gLabel lblFlash;
         private System.Windows.Forms.Timer timer1;
     }
 }

@@ -18,7 +18,7 @@ namespace LanbeVex.Forms
         #region Constructors
 
         //---------------------------------------------------------------------- 
-        private frmFlashPlayer()
+        protected frmFlashPlayer()
         {
             InitializeComponent();
         }
@@ -44,10 +44,10 @@ namespace LanbeVex.Forms
         {
             // The colours move one place along the text on every tick, and the glow swells and
             // shrinks.
-            Color[] colors = lblTie.ForeColorBlend.iColor;
-            lblTie.ForeColorBlend.iColor = colors.Skip(1).Concat(colors.Take(1)).ToArray();
-            lblTie.Glow = lblTie.Glow >= 20 ? 8 : lblTie.Glow + 4;
-            lblTie.Invalidate();
+            Color[] colors = lblFlash.ForeColorBlend.iColor;
+            lblFlash.ForeColorBlend.iColor = colors.Skip(1).Concat(colors.Take(1)).ToArray();
+            lblFlash.Glow = lblFlash.Glow >= 20 ? 8 : lblFlash.Glow + 4;
+            lblFlash.Invalidate();
         }
 
         //---------------------------------------------------------------------- 
