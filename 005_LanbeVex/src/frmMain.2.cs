@@ -507,7 +507,8 @@ namespace LanbeVex
             foreach (Performers lst in this.rData)
             {
                 dgvPerformers.Rows[i].Cells["PerformerName"].Value = lst.PlayerName;
-                dgvPerformers.Rows[i].Cells["MediaText"].Value = lst.MediaPath;
+                dgvPerformers.Rows[i].Cells["MediaFile"].Value = lst.MediaPath;
+                dgvPerformers.Rows[i].Cells["MediaText"].Value = Path.GetFileNameWithoutExtension(lst.MediaPath);
                 i++;
             }
 
@@ -525,7 +526,7 @@ namespace LanbeVex
                     if (!string.IsNullOrEmpty(dr.Cells["PerformerName"].Value.ToString()))
                     {
                         lst.PlayerName = dr.Cells["PerformerName"].Value.ToString();
-                        lst.MediaPath = Convert.ToString(dr.Cells["MediaText"].Value);
+                        lst.MediaPath = Convert.ToString(dr.Cells["MediaFile"].Value);
                         rData.Add(lst);
                     }
                 }

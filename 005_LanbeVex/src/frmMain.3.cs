@@ -257,7 +257,7 @@ namespace LanbeVex
                     {
                         if (!string.IsNullOrEmpty(dgvPerformers.Rows[0].Cells["PerformerName"].Value.ToString().Trim()) && !string.IsNullOrEmpty(dgvPerformers.Rows[0].Cells["MediaText"].Value.ToString().Trim()))
                         {
-                            ProcessPerformance(dgvPerformers.Rows[0].Cells["MediaFile"].Value.ToString());
+                            ProcessPerformance(Convert.ToString(dgvPerformers.Rows[0].Cells["MediaFile"].Value));
                         }
                     }
                     catch (NullReferenceException)
@@ -571,8 +571,8 @@ namespace LanbeVex
                     var sPerformers = new Performers();
                     sPerformers.PlayerName = dgvRow.Cells["PerformerName"].Value.ToString();
 
-                    if (dgvRow.Cells["MediaText"].Value != null && !dgvRow.Cells["MediaText"].Value.Equals(DBNull.Value))
-                        sPerformers.MediaPath = dgvRow.Cells["MediaText"].Value.ToString();
+                    if (dgvRow.Cells["MediaFile"].Value != null && !dgvRow.Cells["MediaFile"].Value.Equals(DBNull.Value))
+                        sPerformers.MediaPath = dgvRow.Cells["MediaFile"].Value.ToString();
 
                     sPerformerList.Add(sPerformers);
                 }

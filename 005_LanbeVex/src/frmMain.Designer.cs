@@ -237,7 +237,6 @@ namespace LanbeVex
             this.MediaText.FillWeight = 150F;
             this.MediaText.HeaderText = "Media";
             this.MediaText.Name = "MediaText";
-            this.MediaText.ReadOnly = true;
             // 
             // Browse
             // 

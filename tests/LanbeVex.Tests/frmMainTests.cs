@@ -106,6 +106,7 @@ public class frmMainTests : IDisposable
     {
         Start();
         string list = Path.GetTempFileName();
+        Row(0).Cells["MediaFile"].Value = "/music/song.mp3";
         Row(0).Cells["MediaText"].Value = "song";
         Get<DataGridView>("dgvPerformers").Rows[1].Selected = true;
         Click("btnTop_Click");
@@ -115,8 +116,8 @@ public class frmMainTests : IDisposable
         Call("BuildEmptyGrid");
         Assert.True((bool)Call("DeserializeObjects", list));
 
-        Assert.Equal(new object[] { "Bob", "", "Ann", "song" }, new[] { Row(0).Cells["PerformerName"].Value, Row(0).Cells["MediaText"].Value,
-            Row(1).Cells["PerformerName"].Value, Row(1).Cells["MediaText"].Value });
+        Assert.Equal(new object[] { "Bob", "", "Ann", "song", "/music/song.mp3" }, new[] { Row(0).Cells["PerformerName"].Value,
+            Row(0).Cells["MediaText"].Value, Row(1).Cells["PerformerName"].Value, Row(1).Cells["MediaText"].Value, Row(1).Cells["MediaFile"].Value });
         Assert.Equal(50, Get<DataGridView>("dgvPerformers").Rows.Count);
     }
 
@@ -175,13 +176,13 @@ public class frmMainTests : IDisposable
     }
 
     [Theory]
-    [InlineData(null, "AudioVideo")]
-    [InlineData("", "NonMedia")]
+    [InlineData(".mp3", "AudioVideo")]
+    [InlineData(null, "NonMedia")]
     public void StartMediaAsksForANameAndClosingTheWindowEndsThePerformance(string extension, string kind)
     {
         Start();
         Name(0, null);
-        Row(0).Cells["MediaFile"].Value = extension == null ? Media(".mp3") : "performer";
+        Row(0).Cells["MediaFile"].Value = extension == null ? null : Media(extension);
         Row(0).Cells["MediaText"].Value = "tune";
         Answer<frmPerformerName>(ask => { ask.txtName.Text = "Cy"; ask.DialogResult = DialogResult.Yes; }, () => Click("btnStartPerformance_Click"));
         var media = Get<MediaForm>("frmActivePerformance");
