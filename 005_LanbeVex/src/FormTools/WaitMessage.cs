@@ -41,5 +41,14 @@ namespace FormTools.Windows
         {
             lblText.Text = text;
         }
+
+        /// <summary>
+        /// Paints at once: the thread that shows it goes on loading without handling messages.
+        /// </summary>
+        public new void Show()
+        {
+            base.Show();
+            Application.DoEvents();
+        }
     }
 }
