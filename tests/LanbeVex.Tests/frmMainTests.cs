@@ -253,7 +253,10 @@ public class frmMainTests : IDisposable
         Get<RadioButton>("rdbTriviaCubes").Checked = true;
         Text("txtJudges", "4");
         Text("txtTotalBuzz", "2");
+        Row(0).Cells["MediaFile"].Value = Media(".jpg");
+        Row(0).Cells["MediaText"].Value = "photo";
         Click("btnStartVote_Click");
+        Click("btnStartPerformance_Click");
         Click("dbtnShowHideJudgeResults_Click");
         var ann = Stats("Ann");
         var board = frmResultBoard.Instance;
@@ -276,6 +279,7 @@ public class frmMainTests : IDisposable
         Transceiver.FakeBuzzIn(1, Buttons.C);
         Transceiver.FakeBuzzIn(3, Buttons.C);
         Assert.Equal(2, ann.Score);
+        Assert.Null(Get<MediaForm>("frmActivePerformance"));
         Assert.Equal("Start Voting", Get<Control>("btnStartVote").Text);
         Assert.Equal("Bob", Row(0).Cells["PerformerName"].Value);
     }
