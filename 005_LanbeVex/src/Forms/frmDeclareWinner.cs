@@ -17,7 +17,7 @@ namespace LanbeVex.Forms
         #region Constructors
 
         //---------------------------------------------------------------------- 
-        private frmDeclareWinner()
+        protected frmDeclareWinner()
         {
             InitializeComponent();
         }

@@ -1,16 +1,12 @@
-using System;
-using System.Windows.Forms;
-
 namespace LanbeVex.Forms
 {
-    public partial class frmMessageBox : frmParent
+    /// <summary>
+    /// A Yes/No question: the winner question's dialog, with the message the caller puts in lblMsg.
+    /// </summary>
+    public class frmMessageBox : frmDeclareWinner
     {
         #region Fields
 
-        /// <summary>
-        /// Single shared instance, created on the first GetInstance call and cleared again in
-        /// Dispose.
-        /// </summary>
         static frmMessageBox frm;
         #endregion
 
@@ -19,7 +15,6 @@ namespace LanbeVex.Forms
         //---------------------------------------------------------------------- 
         private frmMessageBox()
         {
-            InitializeComponent();
         }
 
         #endregion
@@ -27,51 +22,12 @@ namespace LanbeVex.Forms
         #region Methods
 
         //---------------------------------------------------------------------- 
-        public static frmMessageBox GetInstance()
+        public static new frmMessageBox GetInstance()
         {
-            if (frm == null)
+            if (frm == null || frm.IsDisposed)
                 frm = new frmMessageBox();
 
             return frm;
-        }
-
-        //---------------------------------------------------------------------- 
-        private void btnYes_Click(object sender, EventArgs e)
-        {
-            this.DialogResult = DialogResult.Yes;
-            this.Close();
-        }
-
-        //---------------------------------------------------------------------- 
-        private void btnNo_Click(object sender, EventArgs e)
-        {
-            this.DialogResult = DialogResult.No;
-            this.Close();
-        }
-
-        //---------------------------------------------------------------------- 
-        private void frmMessageBox_KeyUp(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Y)
-            {
-                btnYes_Click(sender, e);
-            }
-            else if (e.KeyCode == Keys.N)
-            {
-                btnNo_Click(sender, e);
-            }
-        }
-
-        //---------------------------------------------------------------------- 
-        protected override void Dispose(bool disposing)
-        {
-            frm = null;
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-
-            base.Dispose(disposing);
         }
 
         #endregion
