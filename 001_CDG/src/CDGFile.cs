@@ -10,7 +10,7 @@ namespace CDG
         
         public CDGFile(string fileName)
         {
-            fsFile = new FileStream(fileName, FileMode.Open);
+            fsFile = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
             // Each packet is 24 bytes and the format runs at 300 packets per second, so duration
             // in ms is length / 24 * 1000 / 300; a 720000-byte file gives 30000 ms.
             dblDuration = fsFile.Length / 24d * 1000d / 300d;

@@ -120,8 +120,8 @@ namespace CDG
             strElapsed = "0:00";
         }
         /// <summary>
-        /// Runs after playback ends or is cancelled: rewinds the packet file, clears the timer and
-        /// display, and stops and rewinds the audio.
+        /// Runs after playback ends or is cancelled: rewinds the packet file, clears the timer,
+        /// location and display, stops and rewinds the audio, and leaves the player stopped and unloaded.
         /// </summary>
         private void FilePlayer_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -132,6 +132,7 @@ namespace CDG
             }
             //stop timer
             timer.Reset();
+            dblLocation = 0;
 
             //Reset Display
             pbxDisplay.Image = null;
@@ -141,6 +142,7 @@ namespace CDG
                 Bass.BASS_ChannelStop(bassInfo.bassStream);
                 Bass.BASS_ChannelSetPosition(bassInfo.bassStream, 0);
             }
+            Stop();
         }
 
         /// <summary>
@@ -335,11 +337,14 @@ namespace CDG
             plsPlayerState = plsPlayerState == PlayState.Stopped ? plsPlayerState : PlayState.Stopped;
             if (plsPlayerState == PlayState.Stopped)
             {
-                // Unload only runs while the worker is busy, so stopping an idle player leaves the
-                // file loaded.
+                // Waits for the worker to end, so a new Play starts a new worker, then unloads once.
                 if (bgwFilePlayer.IsBusy)
                 {
                     bgwFilePlayer.CancelAsync();
+                    while (bgwFilePlayer.IsBusy) Application.DoEvents();
+                }
+                if (ldsPlayerLoaded == LoadState.Loaded)
+                {
                     Unload();
                 }
             }

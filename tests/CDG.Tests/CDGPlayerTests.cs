@@ -214,6 +214,43 @@ public class CDGPlayerTests : IDisposable
     }
 
     [Fact]
+    public void ASongPlayedToItsEndIsStoppedAndUnloadedAndPlaysAgainFromTheStart()
+    {
+        string song = WritePair("SONG", 1, Song);
+        Play(song);
+        Assert.True(WaitFor(() => player.ldsPlayerLoaded == LoadState.Unloaded));
+        Assert.Equal(PlayState.Stopped, player.plsPlayerState);
+        Assert.Equal("0:00", elapsed.Text);
+        Play(song);
+        AssertScreen(100, 100, Blue);
+    }
+
+    [Fact]
+    public void StopTwiceThenAnotherFilePlaysThatFileFromItsStart()
+    {
+        Play(WritePair("SONG", 65, Song));
+        Assert.True(WaitFor(() => player.dblLocation >= 300));
+        player.Stop();
+        player.Stop();
+        Assert.Equal(0, player.dblLocation);
+        Play(WritePair("OTHER", 2, Palette, Packet(MemoryPreset, 2, 0)));
+        AssertScreen(100, 100, Green);
+        Assert.Equal("0:02", duration.Text);
+        Assert.True(WaitFor(() => player.ldsPlayerLoaded == LoadState.Unloaded));
+    }
+
+    [Fact]
+    public void ASongAnotherProgramIsReadingPlays()
+    {
+        string song = WritePair("SONG", 5, Song);
+        using (File.OpenRead(song))
+        {
+            Play(song);
+        }
+        AssertScreen(100, 100, Blue);
+    }
+
+    [Fact]
     public void TileXorCombinesBothColoursWithTheScreen()
     {
         // On blue (3): the left three pixels of each row are set (3 ^ 1 = 2, green), the right
