@@ -28,7 +28,7 @@ namespace Coms
             FtpWebResponse Response = FWR.GetResponse() as FtpWebResponse;
             using(Response)
             using (StreamReader Out = new StreamReader(Response.GetResponseStream()))
-                return Out.ReadToEnd().Split("\r\n".ToCharArray(), StringSplitOptions.RemoveEmptyEntries).Skip(2).ToArray();
+                return Out.ReadToEnd().Split("\r\n".ToCharArray(), StringSplitOptions.RemoveEmptyEntries).Where(Name => Name != "." && Name != "..").ToArray();
         }
 
         public static void GetFile(String FilePath, String TargetDir, String File)
@@ -56,7 +56,7 @@ namespace Coms
             FWR.UseBinary = true;
 
             using(StreamReader Out = new StreamReader((FWR.GetResponse() as FtpWebResponse).GetResponseStream()))
-                return Out.ReadToEnd().Split(Environment.NewLine.ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+                return Out.ReadToEnd().Split("\r\n".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
         }
 
         public static void PutFile(String FilePath, String DirectoryPath = null)

@@ -337,9 +337,6 @@ namespace Coms
             _User = null;
 
             DS = null;
-
-            // Waits for a full collection to complete after all fields are released.
-            GC.WaitForFullGCComplete();
         }
     }
 }

@@ -28,7 +28,6 @@ namespace ComsExample
             Console.WriteLine("Score above 14: " + String.Join(", ", Performers.AsEnumerable().Select(R => R["Name"] + " " + R["Score"])));
 
             // FTP: make a folder, upload three files into it, list it, download one and read it back.
-            // DirectoryList leaves out the first two names it gets (pyftpdlib sends no "." and "..").
             FTP.FtpUrl = "ftp.files.example";
             FTP.Username = "<FTP_USERNAME>";
             FTP.Password = "<FTP_PASSWORD>";

@@ -84,6 +84,18 @@ public class EmailTests
         }
     }
 
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public async Task AWrongPasswordEndsInTheAllPortsError(bool async)
+    {
+        Email.Instance.Password = "wrong";
+
+        Exception e = await Assert.ThrowsAsync<Exception>(() => Send(async, new MailMessage("support@mailer.example", "judge@example.org", "x", "y")));
+
+        Assert.Equal("Email failed to send on ports 25, 587 and 2525!", e.Message);
+    }
+
     [Fact]
     public void DisposeClearsTheInstance()
     {

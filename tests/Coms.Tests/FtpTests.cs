@@ -51,14 +51,14 @@ public class FtpTests
     }
 
     [Fact]
-    public void DirectoryListSkipsTheFirstTwoNames()
+    public void DirectoryListGivesEveryName()
     {
-        foreach (string name in new[] { "d", "a", "c", "b" })
+        foreach (string name in new[] { "d", "a", "c" })
             File.WriteAllText(Path.Combine(Root, dir, name), name);
+        Directory.CreateDirectory(Path.Combine(Root, dir, "b"));
 
-        // pyftpdlib's NLST sends the names sorted, CRLF-terminated and without "." and "..", so
-        // the code's Skip(2) drops "a" and "b".
-        Assert.Equal(new[] { "c", "d" }, FTP.DirectoryList("/" + dir));
+        // pyftpdlib's NLST sends the names sorted, CRLF-terminated and without "." and "..".
+        Assert.Equal(new[] { "a", "b", "c", "d" }, FTP.DirectoryList("/" + dir));
     }
 
     [Fact]
@@ -75,7 +75,7 @@ public class FtpTests
     [Fact]
     public void ReadFileReturnsTheNonEmptyLines()
     {
-        File.WriteAllText(Path.Combine(Root, dir, "list.txt"), "one\ntwo\n\nthree\n");
+        File.WriteAllText(Path.Combine(Root, dir, "list.txt"), "one\r\ntwo\r\n\r\nthree\r\n");
 
         Assert.Equal(new[] { "one", "two", "three" }, FTP.ReadFile(dir + "/list.txt"));
     }

@@ -135,4 +135,13 @@ public class SqlTests
 
         Assert.InRange(Connect().Now, local - TimeSpan.FromMinutes(1), local + TimeSpan.FromMinutes(1));
     }
+
+    [Fact]
+    public void DisposeCompletesAfterReading()
+    {
+        var sql = Connect();
+        sql.ReadTables(new[] { "Acts", "Judges" });
+
+        sql.Dispose();
+    }
 }
