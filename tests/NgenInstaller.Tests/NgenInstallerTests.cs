@@ -18,13 +18,19 @@ public class NgenInstallerTests
         return dir;
     }
 
-    // Runs Install as the installer host would, with the child processes' standard output
-    // (where the ngen stand-in prints) sent to a file.
-    static string Install(string drive, string assemblyPath)
+    // Runs the uninstall step as .NET's Installer.Uninstall does; Mono's base Uninstall is empty.
+    class Host : NgenInstaller.NgenInstaller
+    {
+        public void RunUninstall(IDictionary state) { OnBeforeUninstall(state); Uninstall(state); }
+    }
+
+    // Runs Install (or the uninstall step) as the installer host would, with the child processes'
+    // standard output (where the ngen stand-in prints) sent to a file.
+    static string Install(string drive, string assemblyPath, bool uninstall = false)
     {
         Environment.SetEnvironmentVariable("SystemDrive", drive);
         Console.SetIn(new StringReader(""));
-        var installer = new NgenInstaller.NgenInstaller { Context = new InstallContext() };
+        var installer = new Host { Context = new InstallContext() };
         installer.Context.Parameters["assemblypath"] = assemblyPath;
         string log = Path.Combine(drive, "stdout.txt");
         Console.Out.Flush();
@@ -32,7 +38,7 @@ public class NgenInstallerTests
         using (var file = new FileStream(log, FileMode.Create))
         {
             dup2(file.SafeFileHandle.DangerousGetHandle().ToInt32(), 1);
-            try { installer.Install(new Hashtable()); }
+            try { if (uninstall) installer.RunUninstall(new Hashtable()); else installer.Install(new Hashtable()); }
             finally { dup2(saved, 1); }
         }
         return File.ReadAllText(log);
@@ -48,6 +54,14 @@ public class NgenInstallerTests
 
         Assert.True(Directory.Exists(drive + "\\Trivia Production Suite Data"));
         Assert.Contains("ngen install " + assembly, output);
+    }
+
+    [Fact]
+    public void UninstallRunsNgenUninstallOnTheAssembly()
+    {
+        string assembly = typeof(NgenInstaller.NgenInstaller).Assembly.Location;
+
+        Assert.Contains("ngen uninstall " + assembly, Install(TempFolder(), assembly, true));
     }
 
     [Fact]
