@@ -11,7 +11,7 @@ namespace DigiUserControls
     public class UCCard : UserControl
     {
         /// <summary>
-        /// Must be at least 1 before HighlightHighest is called, because Timer.Interval rejects
+        /// Must be at least 1 before HighlightHighest(true) is called, because Timer.Interval rejects
         /// values below 1.
         /// </summary>
         int blinkFrequency;
@@ -57,11 +57,11 @@ namespace DigiUserControls
         /// <param name="val"></param>
         public void HighlightHighest(bool val)
         {
-            // The interval is read on each call, so a changed BlinkFrequency only takes effect on
-            // the next call.
-            timer1.Interval = blinkFrequency;
             if (val)
             {
+                // The interval is read on each start, so a changed BlinkFrequency only takes effect
+                // on the next start.
+                timer1.Interval = blinkFrequency;
                 timer1.Start();
             }
             else

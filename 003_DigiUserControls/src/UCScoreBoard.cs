@@ -46,13 +46,16 @@ namespace DigiUserControls
         int maxRC = 8;
 
         /// <summary>
-        /// Picks the grid row count from totalCards. Values not listed, such as 0, 1 and 42 to 45,
+        /// Picks the grid row count from totalCards. Values not listed, such as 0 and 42 to 45,
         /// keep the previous maxRC.
         /// </summary>
         void SetMaxRC()
         {
             switch (totalCards)
             {
+                case 1:
+                    maxRC = 1;
+                    break;
                 case 2:
                 case 3:
                 case 4:

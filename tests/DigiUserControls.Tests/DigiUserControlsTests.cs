@@ -60,6 +60,7 @@ public class ScoreBoardTests
     }
 
     [Theory]
+    [InlineData(1, 1, 1, 0)]
     [InlineData(2, 2, 1, 0)]
     [InlineData(3, 2, 2, 1)]
     [InlineData(9, 3, 3, 0)]
@@ -160,6 +161,17 @@ public class CardTests
         var highlight = Tuple.Create(Color.Lime, Color.White);
         Assert.Equal(new[] { designed, highlight, designed, highlight }, seen);
         Assert.Equal(designed, Tuple.Create(content.StartColor, content.EndColor));
+    }
+
+    [Fact]
+    public void StoppingWorksOnACardThatNeverBlinked()
+    {
+        var card = new UCCard();
+        var content = (DigiButton)card.Controls.Find("txtContent", true)[0];
+
+        card.HighlightHighest(false);
+
+        Assert.Equal(Tuple.Create(Color.Firebrick, Color.Gold), Tuple.Create(content.StartColor, content.EndColor));
     }
 }
 
