@@ -105,13 +105,15 @@ namespace LanbeVex
                         ht[judgeId].ScoreGiven = Convert.ToInt32(txtBuzz.Text);
                         st.Buzzes++;
                         pbxLstJudgeResults[judgeId - 1].BackColor = Color.Red;
-                        // Reaching the buzz limit exactly calls both button handlers as if
-                        // clicked, which toggles voting and the media. Using == means it fires
-                        // once, on the press that hits the limit, and not again for later buzzes.
+                        // Reaching the buzz limit exactly stops the media, then voting, each only
+                        // while it runs. Using == means it fires once, on the press that hits the
+                        // limit, and not again for later buzzes.
                         if (st.Buzzes == Convert.ToInt32(txtTotalBuzz.Text))
                         {
-                            btnStartVote_Click(null, null);
-                            btnStartPerformance_Click(null, null);
+                            if (btnStartPerformance.Text.StartsWith("Stop"))
+                                btnStartPerformance_Click(null, null);
+                            if (btnStartVote.Text.StartsWith("Stop"))
+                                btnStartVote_Click(null, null);
                         }
                         break;
                 }

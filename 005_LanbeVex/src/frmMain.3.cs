@@ -209,13 +209,13 @@ namespace LanbeVex
 
                 try
                 {
-                    if (dgvPerformers.Rows[0].Cells["MediaText"].Value.ToString().Trim().EndsWith("zip"))
+                    if (dgvPerformers.Rows[0].Cells["MediaFile"].Value.ToString().Trim().EndsWith("zip"))
                     {
                         // TrimEnd strips any trailing run of the letters z, i, p in either case,
                         // not just the ".zip" suffix, so "song.zip" becomes "song." and the
                         // extracted companions are "song.mp3" and "song.cdg"; a base name ending
                         // in one of those letters would be shortened as well.
-                        lCdgPath = lExtractPath = dgvPerformers.Rows[0].Cells["MediaText"].Value.ToString().TrimEnd('z', 'i', 'p', 'Z', 'I', 'P');
+                        lCdgPath = lExtractPath = dgvPerformers.Rows[0].Cells["MediaFile"].Value.ToString().TrimEnd('z', 'i', 'p', 'Z', 'I', 'P');
                         lExtractPath += "mp3";
                         lCdgPath += "cdg";
                     }
@@ -446,6 +446,15 @@ namespace LanbeVex
             // out.
             if (dgvPerformers.Rows[0].Cells["PerformerName"].Value == null)
                 dbtnReload.Enabled = true;
+        }
+
+        /// <summary>
+        /// Loads the performer list last opened, restored or saved into the grid again, for the
+        /// next round.
+        /// </summary>
+        private void dbtnReload_Click(object sender, EventArgs e)
+        {
+            PopulateGrid();
         }
 
         private void dbtnShowHideJudgeResults_Click(object sender, EventArgs e)

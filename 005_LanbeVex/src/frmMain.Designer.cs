@@ -600,6 +600,7 @@ namespace LanbeVex
             this.dbtnShowHideJudgeResults.Enabled = false;
             this.dbtnShowHideJudgeResults.Click += new System.EventHandler(this.dbtnShowHideJudgeResults_Click);
             this.SetButton(this.dbtnReload, "dbtnReload", "Reload");
+            this.dbtnReload.Click += new System.EventHandler(this.dbtnReload_Click);
             // 
             // tblPnlResult: the judge boxes ("1".."25", added by the constructor) fill rows 0-3 from
             // column 3; ucResult1..ucResult25 fill rows 4-7 the same way.

@@ -602,13 +602,15 @@ namespace LanbeVex
                 LanbeVex.Forms.frmResultBoard.Instance.lblTotalScore.Text = (Convert.ToInt32(LanbeVex.Forms.frmResultBoard.Instance.lblTotalScore.Text) + 1).ToString();
             }
 
-            // Once strikes reach the total-buzz limit in cube mode, voting is toggled off and the
-            // performance is stopped by reusing the two button handlers with null arguments; voting
-            // goes first, as for pads, since ending the performance may itself stop voting.
+            // Once strikes reach the total-buzz limit in cube mode, the media and then voting are
+            // stopped by reusing the two button handlers with null arguments, each only while it
+            // runs, as for pads, since ending the performance may itself stop voting.
             if (s.Buzzes >= Convert.ToInt32(txtTotalBuzz.Text) && rdbTriviaCubes.Checked)
             {
-                btnStartVote_Click(null, null);
-                btnStartPerformance_Click(null, null);
+                if (btnStartPerformance.Text.StartsWith("Stop"))
+                    btnStartPerformance_Click(null, null);
+                if (btnStartVote.Text.StartsWith("Stop"))
+                    btnStartVote_Click(null, null);
             }
         }
     }

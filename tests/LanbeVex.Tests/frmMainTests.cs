@@ -230,20 +230,47 @@ public class frmMainTests : IDisposable
     static DigiUserControls.UCCard FindCard(int judge) =>
         frmScoreBoard.Instance.Controls.Find("ucScoreBoard1", true).OfType<DigiUserControls.UCScoreBoard>().Single().GetCardById(judge.ToString());
 
-    [Fact]
-    public void PadsBuzzLimitStopsVoting()
+    // With no media playing, the limit stops voting only; the next performer's media stays shut.
+    [Theory]
+    [InlineData(false, Buttons.Buzz)]
+    [InlineData(true, Buttons.C)]
+    public void BuzzOrStrikeLimitWithNoMediaStopsVotingAndOpensNoPerformance(bool cubes, Buttons strike)
     {
         Start();
+        Get<RadioButton>("rdbTriviaCubes").Checked = cubes;
         Text("txtTotalBuzz", "2");
+        Row(1).Cells["MediaFile"].Value = Media(".jpg");
+        Row(1).Cells["MediaText"].Value = "photo";
         Click("btnStartVote_Click");
-        Transceiver.FakeBuzzIn(1, Buttons.Buzz);
+        Transceiver.FakeBuzzIn(1, strike);
         Assert.Equal("Stop Voting", Get<Control>("btnStartVote").Text);
-        Transceiver.FakeBuzzIn(2, Buttons.Buzz);
+        Transceiver.FakeBuzzIn(2, strike);
 
         Assert.Equal("Start Voting", Get<Control>("btnStartVote").Text);
+        Assert.Null(Get<MediaForm>("frmActivePerformance"));
+        Assert.Equal("Bob", Row(0).Cells["PerformerName"].Value);
         Assert.Equal(2, Stats("Ann").Buzzes);
-        Transceiver.FakeBuzzIn(3, Buttons.Buzz);
+        Transceiver.FakeBuzzIn(3, strike);
         Assert.Equal(2, Stats("Ann").Buzzes);
+    }
+
+    [Fact]
+    public void WhenTheListRunsOutReloadBringsItBack()
+    {
+        Start();
+        Assert.True((bool)Call("SerializeObjects", Path.GetTempFileName()));
+        var reload = Get<Control>("dbtnReload");
+        Click("btnStartVote_Click");
+        Click("btnStartVote_Click");
+        Assert.False(reload.Enabled);
+        Click("btnStartVote_Click");
+        Click("btnStartVote_Click");
+        Assert.True(reload.Enabled);
+        Assert.Null(Row(0).Cells["PerformerName"].Value);
+
+        typeof(Control).GetMethod("OnClick", Any).Invoke(reload, new object[] { EventArgs.Empty });
+
+        Assert.Equal(new object[] { "Ann", "Bob" }, new[] { Row(0).Cells["PerformerName"].Value, Row(1).Cells["PerformerName"].Value });
     }
 
     [Fact]
