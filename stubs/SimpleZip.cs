@@ -10,7 +10,7 @@ namespace SimpleZip
     public class SimpleZip
     {
         /// <summary>
-        /// Extracts every file entry of the zip into outFolder (the current folder when empty) and
+        /// Extracts every file entry of the zip into outFolder (the zip's own folder when empty) and
         /// returns the extracted files' full paths.
         /// </summary>
         public List<string> ExtractZipFile(string zipFile, string password, string outFolder)
@@ -19,7 +19,7 @@ namespace SimpleZip
             {
                 throw new NotSupportedException("Password-protected zip files are not supported.");
             }
-            string folder = Path.GetFullPath(String.IsNullOrEmpty(outFolder) ? Directory.GetCurrentDirectory() : outFolder);
+            string folder = Path.GetFullPath(String.IsNullOrEmpty(outFolder) ? Path.GetDirectoryName(Path.GetFullPath(zipFile)) : outFolder);
             List<string> files = new List<string>();
             using (ZipArchive archive = ZipFile.OpenRead(zipFile))
             {

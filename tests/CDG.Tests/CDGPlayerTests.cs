@@ -152,24 +152,15 @@ public class CDGPlayerTests : IDisposable
     public void AZipHoldingThePairPlaysTheSame()
     {
         WritePair("SONG", 65, Song);
-        string zip = Path.Combine(dir, "song.zip");
+        string unpacked = Path.Combine(dir, "unpacked");
+        Directory.CreateDirectory(unpacked);
+        string zip = Path.Combine(unpacked, "song.zip");
         using (ZipArchive archive = ZipFile.Open(zip, ZipArchiveMode.Create))
         {
             archive.CreateEntryFromFile(Path.Combine(dir, "SONG.CDG"), "SONG.CDG");
             archive.CreateEntryFromFile(Path.Combine(dir, "SONG.MP3"), "SONG.MP3");
         }
-        string unpacked = Path.Combine(dir, "unpacked");
-        Directory.CreateDirectory(unpacked);
-        string cwd = Environment.CurrentDirectory;
-        Environment.CurrentDirectory = unpacked;
-        try
-        {
-            Play(zip);
-        }
-        finally
-        {
-            Environment.CurrentDirectory = cwd;
-        }
+        Play(zip);
         AssertSongShown();
         Assert.True(File.Exists(Path.Combine(unpacked, "SONG.MP3")));
     }
