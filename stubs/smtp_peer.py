@@ -1,8 +1,8 @@
 # Stands in for the mail provider's SMTP server that Coms.Email sends through (test peer only).
 # Listens on 127.0.0.1 only, offers STARTTLS (TLS 1.0 allowed, since Mono's SmtpClient speaks
 # no newer) with a self-signed certificate made at start, requires AUTH LOGIN/PLAIN with the
-# given user and password (a refused login is answered 535), and writes each received message to MAILDIR as <pid>-<n>.eml, headed
-# by its envelope sender and recipients.
+# given user and password (a refused login is answered 535), and writes each received message
+# to MAILDIR as <pid>-<n>.eml, headed by its envelope sender and recipients.
 # Usage: /usr/bin/python3 stubs/smtp_peer.py PORT MAILDIR USER PASSWORD
 import os
 import signal
