@@ -134,8 +134,10 @@ namespace CDG
             timer.Reset();
             dblLocation = 0;
 
-            //Reset Display
+            //Reset Display, freeing the last frame
+            Image last = pbxDisplay.Image;
             pbxDisplay.Image = null;
+            if (last != null) last.Dispose();
             //reset MP3 stream
             if (Bass.BASS_ChannelIsActive(bassInfo.bassStream) == BASSActive.BASS_ACTIVE_PLAYING)
             {
@@ -210,13 +212,22 @@ namespace CDG
 
         private void FilePlayer_Displayed()
         {
-            pbxDisplay.Image = RGBImage;
-            // Matches the picture box background to pixel (1,1), which lies in the border area, so
-            // any margin around the image blends in.
-            if (pbxDisplay.BackColor != ((Bitmap)RGBImage).GetPixel(1, 1))
+            // The frame is built once on the worker; the picture box is set on its own thread, and
+            // the frame it replaces is freed.
+            Bitmap frame = (Bitmap)RGBImage;
+            MethodInvoker show = delegate
             {
-                pbxDisplay.BackColor = ((Bitmap)RGBImage).GetPixel(1, 1);
-            }
+                Image old = pbxDisplay.Image;
+                pbxDisplay.Image = frame;
+                if (old != null) old.Dispose();
+                // Matches the picture box background to pixel (1,1), which lies in the border area,
+                // so any margin around the image blends in.
+                if (pbxDisplay.BackColor != frame.GetPixel(1, 1))
+                {
+                    pbxDisplay.BackColor = frame.GetPixel(1, 1);
+                }
+            };
+            if (pbxDisplay.InvokeRequired) pbxDisplay.Invoke(show); else show();
         }
 
         /// <summary>
@@ -268,8 +279,12 @@ namespace CDG
 
                 try
                 {
-                    // Initialize audio - default device, 44100hz
-                    Bass.BASS_Init(-1, 44100, BASSInit.BASS_DEVICE_DEFAULT, handle);
+                    // Initialize audio - default device, 44100hz; a failure returns false rather
+                    // than throwing, so it is thrown here for the catch below to report.
+                    if (!Bass.BASS_Init(-1, 44100, BASSInit.BASS_DEVICE_DEFAULT, handle))
+                    {
+                        throw new Exception("BASS_Init failed");
+                    }
 
                     bassInfo.bassInit = true;
                 }

@@ -143,9 +143,22 @@ public class CDGPlayerTests : IDisposable
     [Fact]
     public void PlayingAPairShowsTheScreenTheDurationAndARunningElapsedTime()
     {
-        Play(WritePair("SONG", 65, Song));
-        AssertSongShown();
-        Assert.True(WaitFor(() => elapsed.Text == "0:01"), elapsed.Text);
+        // Frames reach the picture box on its own thread, each one freeing the frame it replaces.
+        bool checking = Control.CheckForIllegalCrossThreadCalls;
+        Control.CheckForIllegalCrossThreadCalls = true;
+        try
+        {
+            Play(WritePair("SONG", 65, Song));
+            AssertSongShown();
+            Image first = box.Image;
+            Assert.True(WaitFor(() => elapsed.Text == "0:01"), elapsed.Text);
+            Assert.NotSame(first, box.Image);
+            Assert.Throws<ArgumentException>(() => first.Width);
+        }
+        finally
+        {
+            Control.CheckForIllegalCrossThreadCalls = checking;
+        }
     }
 
     [Fact]
