@@ -61,6 +61,7 @@ namespace Coms
             // Send runs, so a failed send retries on the next port.
             Int32[] ports = {25, 587, 2525}; 
             Boolean sent = false;
+            Exception failure = null;
 
             using (SmtpClient Out = new SmtpClient()
             {
@@ -70,8 +71,8 @@ namespace Coms
                 Credentials = Credentials
             })
             {
-                // Any exception other than running past the last port is swallowed and the loop
-                // tries the next port. Only the read of ports[3] ends the loop with an error.
+                // Any exception other than running past the last port is kept and the loop tries
+                // the next port. Only the read of ports[3] ends the loop with an error.
                 while (!sent)
                 {
                     try
@@ -83,9 +84,10 @@ namespace Coms
                     catch (Exception e)
                     {
                         // IndexOutOfRangeException here can only come from ports[port++] after all
-                        // three ports have failed, and it is rethrown wrapped with that message.
+                        // three ports have failed; the last port's failure is thrown as the cause.
                         if (e is IndexOutOfRangeException)
-                            throw new Exception("Email failed to send on ports 25, 587 and 2525!", e);
+                            throw new Exception("Email failed to send on ports 25, 587 and 2525!", failure);
+                        failure = e;
                     }
                 }
             }
@@ -96,6 +98,7 @@ namespace Coms
             Int32 port = 0;
             Int32[] ports = { 25, 587, 2525 };
             Boolean sent = false;
+            Exception failure = null;
 
             using (SmtpClient Out = new SmtpClient()
             {
@@ -106,7 +109,7 @@ namespace Coms
             })
             {
                 // Same port sequence and retry rule as SendMail, but awaited; a failed attempt on
-                // one port never surfaces unless all three fail.
+                // one port surfaces, as the cause, only if all three fail.
                 while (!sent)
                 {
                     try
@@ -120,7 +123,8 @@ namespace Coms
                     catch (Exception e)
                     {
                         if (e is IndexOutOfRangeException)
-                            throw new Exception("Email failed to send on ports 25, 587 and 2525!", e);
+                            throw new Exception("Email failed to send on ports 25, 587 and 2525!", failure);
+                        failure = e;
                     }
                 }
             }

@@ -261,12 +261,20 @@ namespace Coms
                     {
                         // New adapters were just appended in Tables order, so the last
                         // Tables.Length entries belong to this call. Fill(DS, name) adds or fills
-                        // the DataTable named after each table, which keeps the index pairing only
-                        // if each name is new to DS.
+                        // the DataTable named after each table; a table already in DS takes its
+                        // new adapter at its own slot and is emptied first, and the appended copy
+                        // is dropped below, so the index pairing holds.
                         Adapter = Adapters[Adapters.Count - Tables.Length + Tables.ToList().IndexOf(Table)];
                         Adapter.SelectCommand.Connection = Connection;
+                        if (DS.Tables.Contains(Table))
+                        {
+                            Adapters[DS.Tables.IndexOf(Table)].Dispose();
+                            Adapters[DS.Tables.IndexOf(Table)] = Adapter;
+                            DS.Tables[Table].Clear();
+                        }
                         Adapter.Fill(DS, Table);
                     }
+                    Adapters = Adapters.Distinct().ToList();
                 }
                 else if (Tables is DataTable[])
                 {

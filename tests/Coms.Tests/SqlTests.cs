@@ -99,6 +99,20 @@ public class SqlTests
     }
 
     [Fact]
+    public void ReadTableAgainRereadsThatTableInPlaceAndLaterTablesKeepTheirOwnSelection()
+    {
+        var sql = Connect();
+        sql.ReadTable("Acts");
+        sql.ReadTable("Acts", "Score");
+        sql.ReadTable("Judges");
+
+        sql.Read();
+
+        Assert.Equal("Ben Cid Dee Ann", Names(sql.Tables["Acts"]));
+        Assert.Equal("Jo Al", Names(sql.Tables["Judges"]));
+    }
+
+    [Fact]
     public void ReadRefreshesEveryTableWithoutDuplicatingRows()
     {
         var sql = Connect();
