@@ -437,7 +437,9 @@ namespace DigiUserControls
 
                 this.Visible = false;
                 totalCards = value;
-                // All cards are recreated, so earlier scores and blink state are lost.
+                // All cards are recreated, so earlier scores and blink state are lost; the old
+                // cards are disposed, which frees their window handles.
+                foreach (UCCard card in ht.Values) card.Dispose();
                 ht.Clear();
                 tblPnlPocketContainer.Controls.Clear();
 
