@@ -49,7 +49,7 @@ namespace NgenInstaller
             // Process names are matched without the ".exe" extension.
             Process[] prcList = Process.GetProcessesByName("TalentHunt");
 
-            if (prcList != null && prcList.Length > 1)
+            if (prcList != null && prcList.Length > 0)
             {
                 foreach (Process prc in prcList)
                 {
@@ -104,11 +104,11 @@ namespace NgenInstaller
             // add the assembly path after the ngen action argument
             p.StartInfo.Arguments = action + " \""+ assemblypath + "\"";
             Console.WriteLine(p.StartInfo.Arguments);
-            Console.Read();
             // start the ngen process with the arguments specified
             p.Start();
-            // Blocks the install or uninstall step until ngen has finished.
+            // Blocks the install or uninstall step until ngen has finished, then frees the process.
             p.WaitForExit();
+            p.Dispose();
         }
     }
 }

@@ -24,12 +24,19 @@ public class NgenInstallerTests
         public void RunUninstall(IDictionary state) { OnBeforeUninstall(state); Uninstall(state); }
     }
 
-    // Runs Install (or the uninstall step) as the installer host would, with the child processes'
-    // standard output (where the ngen stand-in prints) sent to a file.
+    // Standard input that no install step may wait on.
+    class NoKeyboard : TextReader
+    {
+        public override int Read() { throw new InvalidOperationException("the install waited for a key"); }
+    }
+
+    // Runs Install (or the uninstall step) as the installer host would, from a console nobody
+    // types into, with the child processes' standard output (where the ngen stand-in prints) sent
+    // to a file.
     static string Install(string drive, string assemblyPath, bool uninstall = false)
     {
         Environment.SetEnvironmentVariable("SystemDrive", drive);
-        Console.SetIn(new StringReader(""));
+        Console.SetIn(new NoKeyboard());
         var installer = new Host { Context = new InstallContext() };
         installer.Context.Parameters["assemblypath"] = assemblyPath;
         string log = Path.Combine(drive, "stdout.txt");
@@ -65,17 +72,15 @@ public class NgenInstallerTests
     }
 
     [Fact]
-    public void InstallKillsRunningCopiesOfTheProgramOnlyWhenMoreThanOne()
+    public void InstallKillsTheRunningProgram()
     {
         string drive = TempFolder();
         string exe = Path.Combine(drive, "TalentHunt");
         File.Copy("/bin/sleep", exe);
         Process one = Process.Start(exe, "60");
-        Install(drive, typeof(NgenInstaller.NgenInstaller).Assembly.Location);
-        Assert.False(one.HasExited);
 
-        Process two = Process.Start(exe, "60");
         Install(drive, typeof(NgenInstaller.NgenInstaller).Assembly.Location);
-        Assert.True(one.WaitForExit(5000) && two.WaitForExit(5000));
+
+        Assert.True(one.WaitForExit(5000));
     }
 }
