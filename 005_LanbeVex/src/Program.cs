@@ -103,6 +103,7 @@ namespace LanbeVex
                 Transceiver.Close();
 
                 Application.Exit();
+                return;
             }
 
             // The finally closes the transceiver whether Start returns or throws.

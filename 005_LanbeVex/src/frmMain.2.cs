@@ -469,7 +469,8 @@ namespace LanbeVex
             openFileDialog1.InitialDirectory = Application.StartupPath + @"\Talent List";
             if ((openFileDialog1.ShowDialog() == DialogResult.OK))
             {
-                DeserializeObjects(openFileDialog1.FileName);
+                if (!DeserializeObjects(openFileDialog1.FileName))
+                    MessageBox.Show("Data can't be opened", "Talent Hunt", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -484,12 +485,13 @@ namespace LanbeVex
             try
             {
                 System.Xml.Serialization.XmlSerializer serializer = new XmlSerializer(typeof(List<Performers>));
-                // The writer is not in a using block, so a serializer exception leaves the file
-                // open until finalization.
-                TextWriter tw = new StreamWriter(filePath);
-                serializer.Serialize(tw, rData);
-                tw.Close();
-                serializer = null; tw = null;
+                // The using block closes the file even when the serializer throws.
+                using (TextWriter tw = new StreamWriter(filePath))
+                {
+                    serializer.Serialize(tw, rData);
+                    tw.Close();
+                }
+                serializer = null;
             }
             catch (Exception ex)
             {
@@ -553,8 +555,8 @@ namespace LanbeVex
             }
             if (bflag)
             {
-                if (!Convert.ToString(dgvPerformers.Rows[RowIndex].Cells["MediaText"].Value).Trim().Equals(""))
-                    openFileDialog1.InitialDirectory = Path.GetDirectoryName(dgvPerformers.Rows[RowIndex].Cells["MediaText"].Value.ToString());
+                if (!Convert.ToString(dgvPerformers.Rows[RowIndex].Cells["MediaFile"].Value).Trim().Equals(""))
+                    openFileDialog1.InitialDirectory = Path.GetDirectoryName(dgvPerformers.Rows[RowIndex].Cells["MediaFile"].Value.ToString());
               
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {

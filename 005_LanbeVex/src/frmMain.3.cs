@@ -144,6 +144,9 @@ namespace LanbeVex
 
         private void frmResultBoard_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // A list cleared during the vote leaves no performer in row 0 to record.
+            if (dgvPerformers.Rows[0].Cells["PerformerName"].Value == null)
+                return;
             if (scoreList == null)
                 scoreList = new Dictionary<string, Statistics>();
 
@@ -153,9 +156,9 @@ namespace LanbeVex
             // name share one entry.
             sResult.PerformedName = dgvPerformers.Rows[0].Cells["PerformerName"].Value.ToString().Trim();
 
-            // The loop starts at 1 and stops before the judge count, so with 5 judges only ids 1
-            // to 4 get a default entry.
-            for (int i = 1; i < Convert.ToInt32(txtJudges.Text); ++i)
+            // Judge ids run from 1 to the judge count, so with 5 judges ids 1 to 5 get a default
+            // entry.
+            for (int i = 1; i <= Convert.ToInt32(txtJudges.Text); ++i)
             {
                 if (scoreList.ContainsKey(sResult.PerformedName))
                 {
@@ -329,11 +332,10 @@ namespace LanbeVex
         /// </param>
         private void setupPerformanceTimer(double time)
         {
-            // A duration of 1 or more is read as whole minutes and its fraction is dropped; below
-            // 1 the fraction is read as seconds, so 0.45 gives 0 minutes 45 seconds, while 1.5
-            // gives 1 minute 0 seconds.
-            int lsec = time >= 1 ? 0 : (int)(time * 100);
-            int lmin = time >= 1 ? (int)time : 0;
+            // The whole part is read as minutes and the fraction as seconds, so 0.45 gives 0
+            // minutes 45 seconds and 2.30 gives 2 minutes 30 seconds.
+            int lsec = (int)Math.Round((time - (int)time) * 100);
+            int lmin = (int)time;
 
             performanceTimer = new CountDown(lmin, lsec);
             performanceTimer.Handler = tickDown;

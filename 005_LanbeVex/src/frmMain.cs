@@ -587,7 +587,7 @@ namespace LanbeVex
             List<Classes.JudgeScore> lstJudgeResult = new List<Classes.JudgeScore>();
             lstJudgeResult.AddRange(s.ScorePerJudge.Values);
             if (frmActivePerformance != null)
-                frmActivePerformance.SetScore(lstStatis[lstStatis.Count - 1].Score.ToString());
+                frmActivePerformance.SetScore(s.Score.ToString());
             PopulateTriviaCubeResult(lstJudgeResult);
             if (!localUndo)
             {

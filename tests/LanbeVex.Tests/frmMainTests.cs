@@ -175,6 +175,17 @@ public class frmMainTests : IDisposable
         Assert.Equal("Bob", Row(0).Cells["PerformerName"].Value);
     }
 
+    [Fact]
+    public void ATimeOfMinutesAndSecondsCountsDownFromBoth()
+    {
+        Start();
+        Row(0).Cells["clmPeformerDuration"].Value = "1.30";
+
+        Click("dbtnStartPerformanceTime_Click");
+        Assert.Equal("1:30", Row(0).Cells["clmTimeRemaining"].Value);
+        Click("dbtnStartPerformanceTime_Click");
+    }
+
     [Theory]
     [InlineData(".mp3", "AudioVideo")]
     [InlineData(null, "NonMedia")]
@@ -309,6 +320,57 @@ public class frmMainTests : IDisposable
         Assert.Null(Get<MediaForm>("frmActivePerformance"));
         Assert.Equal("Start Voting", Get<Control>("btnStartVote").Text);
         Assert.Equal("Bob", Row(0).Cells["PerformerName"].Value);
+    }
+
+    [Fact]
+    public void AStrikeShowsTheScoreOfThePerformerOnStageAfterAnotherWasScored()
+    {
+        Start();
+        Name(2, "Ann");
+        Get<RadioButton>("rdbTriviaCubes").Checked = true;
+        Text("txtJudges", "4");
+        for (int i = 0; i < 4; i++)
+            Click("btnStartVote_Click");
+        Assert.Equal("Ann", Row(0).Cells["PerformerName"].Value);
+        Row(0).Cells["MediaFile"].Value = Media(".jpg");
+        Row(0).Cells["MediaText"].Value = "photo";
+        Click("btnStartVote_Click");
+        Click("btnStartPerformance_Click");
+
+        Transceiver.FakeBuzzIn(1, Buttons.C);
+
+        Assert.Equal("Score: 3", ((Control)typeof(MediaForm).GetField("lblScore", Any).GetValue(Get<MediaForm>("frmActivePerformance"))).Text);
+    }
+
+    [Fact]
+    public void ClosingTheCubeBoardGivesEveryJudgeOfAPerformerWithoutStatisticsAScoreOfOne()
+    {
+        Start();
+        Get<RadioButton>("rdbTriviaCubes").Checked = true;
+        Text("txtJudges", "3");
+        Click("btnStartVote_Click");
+        Click("dbtnShowHideJudgeResults_Click");
+        Click("btnClearStat_Click");
+
+        frmResultBoard.Instance.Close();
+
+        Assert.Equal(new[] { 1, 1, 1 }, Stats("Ann").ScorePerJudge.OrderBy(p => p.Key).Select(p => p.Value.ScoreGiven));
+    }
+
+    [Fact]
+    public void ClearingTheListDuringACubeVoteEndsTheVoteAndClosesTheBoard()
+    {
+        Start();
+        Get<RadioButton>("rdbTriviaCubes").Checked = true;
+        Click("btnStartVote_Click");
+        Click("dbtnShowHideJudgeResults_Click");
+        var board = frmResultBoard.Instance;
+
+        Answer<frmMessageBox>(ask => ask.DialogResult = DialogResult.Yes, () => Click("btnClear_Click"));
+
+        Assert.Equal("Start Voting", Get<Control>("btnStartVote").Text);
+        Assert.True(board.IsDisposed);
+        Assert.Null(Row(0).Cells["PerformerName"].Value);
     }
 
     static IEnumerable<Control> All(Control parent) =>

@@ -269,9 +269,9 @@ namespace LanbeVex.Forms
         /// </summary>
         private void PopulateStyleSheet()
         {
-            // Reads the item at SelectedIndex, so this needs a selection.
-            // cmbFonList_SelectedIndexChanged checks for one before calling.
-            sampleFont = new Font((cmbFonList.Items[cmbFonList.SelectedIndex] as DigiUserControls.ComboBoxFontItem).Font.FontFamily, 42, FontStyle.Regular);
+            // Reads the item at SelectedIndex; with no font selected (the stored family is not in
+            // the list), the sample keeps its own family.
+            sampleFont = new Font(cmbFonList.SelectedIndex > -1 ? (cmbFonList.Items[cmbFonList.SelectedIndex] as DigiUserControls.ComboBoxFontItem).Font.FontFamily : lblResult.Font.FontFamily, 42, FontStyle.Regular);
             FontStyle fs = FontStyle.Regular;
             // Only one style radio button is checked at a time, so the first match decides the
             // base style.
@@ -288,8 +288,9 @@ namespace LanbeVex.Forms
             if (chkbUnderline.Checked)
                 fs |= FontStyle.Underline;
 
-            // 42 is a fixed preview size. cmbFontSize does not affect the sample.
-            sampleFont = new Font(sampleFont.FontFamily, 42, fs);
+            // 42 is a fixed preview size. cmbFontSize does not affect the sample. The regular font
+            // above is only a step and is freed.
+            using (Font regular = sampleFont) sampleFont = new Font(regular.FontFamily, 42, fs);
             lblResult.Font = sampleFont;
             lblResult.Invalidate();
         }

@@ -61,7 +61,13 @@ namespace LanbeVex.Forms
         {
             openImageDialog.ShowDialog();
 
-            if (openImageDialog.FileName != "") pbxSplash.Image = Image.FromFile(openImageDialog.FileName);
+            if (openImageDialog.FileName != "")
+            {
+                // The image it replaces is freed, which also releases its file.
+                Image old = pbxSplash.Image;
+                pbxSplash.Image = Image.FromFile(openImageDialog.FileName);
+                if (old != null) old.Dispose();
+            }
         }
 
 
