@@ -1,5 +1,5 @@
 // Stand-in for Bass.Net (Un4seen.Bass and Un4seen.Bass.AddOn.Fx), the audio library and the sound
-// device behind it. Only the members 001_CDG calls. No audio is decoded or played: it hands out
+// device behind it. Only the members CDG calls. No audio is decoded or played: it hands out
 // handles for streams made from existing files (0 when the file is missing), a tempo stream over a
 // decode stream, and keeps each channel's state (playing/paused/stopped) and position.
 using System;

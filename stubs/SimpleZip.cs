@@ -1,4 +1,4 @@
-// Stand-in for the SimpleZip library's SimpleZip.ExtractZipFile, used by 001_CDG to unpack a karaoke
+// Stand-in for the SimpleZip library's SimpleZip.ExtractZipFile, used by CDG to unpack a karaoke
 // .zip. It hands on to System.IO.Compression; password-protected archives are not supported.
 using System;
 using System.Collections.Generic;

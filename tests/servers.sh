@@ -1,5 +1,5 @@
 #!/bin/bash
-# Starts or stops the local servers that 002_Coms's tests and example talk to, all on 127.0.0.1:
+# Starts or stops the local servers that Coms's tests and example talk to, all on 127.0.0.1:
 # MariaDB (3306), an FTP server (pyftpdlib, 21) and the SMTP peer (stubs/smtp_peer.py, 2525).
 # Points the host names fixed in Email.cs and SQL.cs at 127.0.0.1 in /etc/hosts if missing.
 # Usage: bash tests/servers.sh start|stop [mariadb|ftp|smtp]   (no name: all three)
