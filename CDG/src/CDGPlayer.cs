@@ -26,13 +26,11 @@ namespace CDG
             private set 
             {
                 _dblLocation = value;
-                int b = 0;
-                int a = 0;
-                a = (Convert.ToInt32(value) / 1000);
-                b = a / 60;
-                a %= 60;
+                int seconds = (Convert.ToInt32(value) / 1000);
+                int minutes = seconds / 60;
+                seconds %= 60;
                 // Seconds are zero-padded to two digits so 65 s reads "1:05".
-                strElapsed = b.ToString() + ":" + (a > 9 ? a.ToString() : "0" + a.ToString());
+                strElapsed = minutes.ToString() + ":" + (seconds > 9 ? seconds.ToString() : "0" + seconds.ToString());
             }
         }
         public string strDuration
@@ -101,7 +99,8 @@ namespace CDG
         private Label lblElapsed;
         private Label lblDuration;
         private double _dblLocation;
-        private string _strDuration = "";        private string _strElapsed = "";
+        private string _strDuration = "";
+        private string _strElapsed = "";
         private LoadState _ldsPlayerLoaded = LoadState.Unloaded;
         private PlayState _plsPlayerState = PlayState.Stopped;
         BackgroundWorker bgwFilePlayer;
@@ -267,10 +266,10 @@ namespace CDG
                                   File.TrimEnd(new char[] { 'm', 'M', 'p', 'P', '3' })+"cdg");
             ldsPlayerLoaded = LoadState.Loaded;
             // Same m:ss formatting as the elapsed display, applied to the total duration.
-            int b, a = Convert.ToInt32(cdgFile.dblDuration) / 1000;
-            b = a / 60;
-            a %= 60;
-            strDuration = b.ToString() + ":" + (a > 9 ? a.ToString() : "0" + a.ToString());
+            int minutes, seconds = Convert.ToInt32(cdgFile.dblDuration) / 1000;
+            minutes = seconds / 60;
+            seconds %= 60;
+            strDuration = minutes.ToString() + ":" + (seconds > 9 ? seconds.ToString() : "0" + seconds.ToString());
             // BASS is initialised once and reset in Unload, so reloading after Unload initialises
             // it again.
             if (!bassInfo.bassInit)
@@ -446,14 +445,12 @@ namespace CDG
         {
             Bitmap tmp = new Bitmap(pic1.Width, pic1.Height);
             Graphics g = Graphics.FromImage(tmp);
-            Image img;
             g.DrawImage(pic1, 0, 0);
             // Makes the colour at pixel (1,1) of pic2 transparent before overlaying it on pic1.
             pic2.MakeTransparent(pic2.GetPixel(1, 1));
             g.DrawImage(pic2, 0, 0);
-            img = tmp;
             g.Dispose();
-            return (Bitmap)img;
+            return tmp;
         }
 
         /// <summary>
@@ -473,8 +470,7 @@ namespace CDG
                             // Each pixel is written as the 4 little-endian bytes of an ARGB int,
                             // which matches Format32bppArgb in memory.
                             int c = Convert.ToInt32(PSurface.RGBData[h, w]);
-                            byte[] b = new byte[3];
-                            b = BitConverter.GetBytes(c);
+                            byte[] b = BitConverter.GetBytes(c);
 
                             // Four bytes are written per pixel.
                             s.Write(b, 0, 4);
@@ -500,14 +496,14 @@ namespace CDG
         /// <summary>
         /// Holds the RGB value of every pixel, filled by render from the palette indexes.
         /// </summary>
-        private class ISurface
+        private class Surface
         {
             internal int MapRGBColor(int red, int green, int blue)
             {
                 return System.Drawing.Color.FromArgb(red, green, blue).ToArgb();
             }
             internal long[,] RGBData = new long[CDG_FULL_HEIGHT, CDG_FULL_WIDTH];
-            public ISurface()
+            public Surface()
             {}
         }
         /// <summary>
@@ -561,7 +557,7 @@ namespace CDG
             
             // The preset colour also becomes the border colour that render paints around the
             // screen.
-            PresetColorIndex = BorderColorIndex =(int) Color;
+            PresetColorIndex = BorderColorIndex = Color;
 
             // Only the first packet of a repeat series, where Repeat is zero, clears the screen.
             if (Repeat == 0)
@@ -579,7 +575,7 @@ namespace CDG
         private void BorderPreset(CDGFile.CDGPacket packet)
         {
             //a 4bit value tells us which color to use
-            int ColorIndex = Convert.ToInt32(packet.arBytData[0] & 0x0F);
+            int ColorIndex = packet.arBytData[0] & 0x0F;
             BorderColorIndex = ColorIndex;
             // Fills the 6-pixel side columns and the 12-pixel top and bottom rows, leaving 294x204
             // inside.
@@ -589,7 +585,7 @@ namespace CDG
                 {
                     PixelColors[y, x] = Convert.ToByte(ColorIndex);
                 }
-                for (int x = 294; x <300; x++)
+                for (int x = 294; x < CDG_FULL_WIDTH; x++)
                 {
                     PixelColors[y, x] = Convert.ToByte(ColorIndex);
                 }
@@ -600,7 +596,7 @@ namespace CDG
                 {
                     PixelColors[y, x] = Convert.ToByte(ColorIndex);
                 }
-                for (int y = 204; y < 216; y++)
+                for (int y = 204; y < CDG_FULL_HEIGHT; y++)
                 {
                     PixelColors[y, x] = Convert.ToByte(ColorIndex);
                 }
@@ -821,8 +817,6 @@ namespace CDG
         /// <param name="Location"></param>
         private void RenderAtLocation(double Location)
         {
-            // just so we know its there.
-            CDGFile.CDGPacket tmpPacket = new CDGFile.CDGPacket();
             Int64 deltaTime = 0;
             //get the amount of 10ms chunks that should be skipped or withdrawn.
             deltaTime = Convert.ToInt32(Location - dblLocation)/10;
@@ -855,19 +849,19 @@ namespace CDG
                     // reads palette indexes shifted by the fine scroll offsets.
                     if ((h >= 0 && h < TILE_HEIGHT||
                        (h >= (204)) ||
-                        w >= 0 && w < 6) || w >= CDG_FULL_WIDTH - TILE_WIDTH)
+                        w >= 0 && w < TILE_WIDTH) || w >= CDG_FULL_WIDTH - TILE_WIDTH)
                     {
                         PSurface.RGBData[h, w] = ColorTable[BorderColorIndex];
                     }
                     else
                     {
-                        PSurface.RGBData[h, w] = ColorTable[(int)PixelColors[h + vOffset, w + hOffset]];
+                        PSurface.RGBData[h, w] = ColorTable[PixelColors[h + vOffset, w + hOffset]];
                     }
                 }
             }
         }
         
-        private ISurface PSurface = new ISurface();
+        private Surface PSurface = new Surface();
         private byte[,] PixelColors = new byte[CDG_FULL_HEIGHT, CDG_FULL_WIDTH];
         private int[] ColorTable = new int[COLOR_TABLE_SIZE];
 
