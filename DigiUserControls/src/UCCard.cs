@@ -19,7 +19,7 @@ namespace DigiUserControls
         /// Tracks which colors are showing. False means the old colors are on, so the next tick
         /// applies the new ones.
         /// </summary>
-        bool flag;
+        bool newColorsOn;
         public UCCard()
         {
             InitializeComponent();
@@ -37,15 +37,15 @@ namespace DigiUserControls
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            if (!flag)
+            if (!newColorsOn)
             {
                 ApplyNewColor();
-                flag = true;
+                newColorsOn = true;
             }
             else
             {
                 ApplyOldColor();
-                flag = false;
+                newColorsOn = false;
             }
             // Forces a repaint so the swapped colors appear.
             this.txtContent.Invalidate();

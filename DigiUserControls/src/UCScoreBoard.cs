@@ -12,13 +12,13 @@ namespace DigiUserControls
         /// Cards keyed by card number as a string, from "1" to "N". Layout looks cards up by
         /// consecutive numbers, so the keys must stay contiguous from 1.
         /// </summary>
-        Dictionary<string, UCCard> ht;
+        Dictionary<string, UCCard> cards;
         Dictionary<string, string> playerNames;
         TableLayoutPanel tblLastRow;
         public UCScoreBoard()
         {
             InitializeComponent();
-            this.ht = new Dictionary<string, UCCard>();
+            this.cards = new Dictionary<string, UCCard>();
             this.tblLastRow = new TableLayoutPanel();     
             this.playerNames = new Dictionary<string, string>();
         }
@@ -189,7 +189,7 @@ namespace DigiUserControls
             {
                 return playerNames[pid];
             }
-            return "Judge # " + pid; ;
+            return "Judge # " + pid;
         }
 
         void SetCards()
@@ -206,7 +206,7 @@ namespace DigiUserControls
                 UCCard cd = new UCCard();
                 cd.Header = GetCustomPlayerName(pid.ToString());
                 cd.Dock = DockStyle.Fill;
-                ht.Add(pid.ToString(), cd);
+                cards.Add(pid.ToString(), cd);
                 pid++;
             }
             int playerInd = 1;
@@ -277,7 +277,7 @@ namespace DigiUserControls
                 tblPnlPocketContainer.ColumnCount = 1;
 
                 // New cards are numbered after the existing ones. Existing cards and their scores
-                // stay in ht.
+                // stay in cards.
                 int pid = totalCards + 1;
                 int pid1 = pid;
 
@@ -289,7 +289,7 @@ namespace DigiUserControls
                     UCCard cd = new UCCard();
                     cd.Header = GetCustomPlayerName(pid1.ToString());
                     cd.Dock = DockStyle.Fill;
-                    ht.Add(pid1.ToString(), cd);
+                    cards.Add(pid1.ToString(), cd);
                     pid1++;
                 }
                 int playerInd = 1;
@@ -356,7 +356,7 @@ namespace DigiUserControls
                 // remaining keys contiguous.
                 for (int i = pid; i >= totalCards + 1; i--)
                 {
-                    ht.Remove(pid1.ToString());
+                    cards.Remove(pid1.ToString());
                     pid1--;
                 }
                 int playerInd = 1;
@@ -414,9 +414,9 @@ namespace DigiUserControls
         public UCCard GetCardById(string Id)
         {
             // Returns null for an unknown number instead of throwing.
-            if (ht.ContainsKey(Id))
+            if (cards.ContainsKey(Id))
             {
-                return ht[Id];
+                return cards[Id];
             }
             return null;
         }
@@ -439,8 +439,8 @@ namespace DigiUserControls
                 totalCards = value;
                 // All cards are recreated, so earlier scores and blink state are lost; the old
                 // cards are disposed, which frees their window handles.
-                foreach (UCCard card in ht.Values) card.Dispose();
-                ht.Clear();
+                foreach (UCCard card in cards.Values) card.Dispose();
+                cards.Clear();
                 tblPnlPocketContainer.Controls.Clear();
 
                 this.tblPnlPocketContainer.ColumnStyles.Clear();
