@@ -22,11 +22,7 @@ namespace LanbeVex
 
         private delegate void delCountDownEndDelegate(object sender, CountDown.CountdownEndEventArgs e);
 
-        /// <summary>
-        /// Inside frmMain this name hides System.Windows.Forms.MethodInvoker, so MethodInvoker here
-        /// takes a RemoteEventArgs argument.
-        /// </summary>
-        private delegate void MethodInvoker(RemoteEventArgs e);
+        private delegate void delRemoteEventHandler(RemoteEventArgs e);
         #endregion
     }
 }

@@ -29,7 +29,7 @@ namespace LanbeVex
                 scoreList = new Dictionary<string, Statistics>();
 
             Classes.Statistics st = new Classes.Statistics();
-            Dictionary<int, Classes.JudgeScore> ht = null;
+            Dictionary<int, Classes.JudgeScore> htJudgeScore = null;
             // The act is always read from row 0, so the grid must be reordered to put the current
             // performer at the top before voting. A null name in row 0 throws here.
             st.PerformedName = dgvPerformers.Rows[0].Cells["PerformerName"].Value.ToString().Trim();
@@ -38,12 +38,12 @@ namespace LanbeVex
             if (scoreList.ContainsKey(st.PerformedName))
             {
                 st = scoreList[st.PerformedName];
-                ht = st.ScorePerJudge;
+                htJudgeScore = st.ScorePerJudge;
             }
             else
             {
                 scoreList.Add(st.PerformedName, st);
-                ht = st.ScorePerJudge;
+                htJudgeScore = st.ScorePerJudge;
             }
 
             #region Undo Score
@@ -53,7 +53,7 @@ namespace LanbeVex
             {
                 pbxLstJudgeResults[judgeId - 1].BackColor = Color.Transparent;
                 st.Score -= Convert.ToInt32(txtBuzz.Text);
-                ht.Remove(judgeId);
+                htJudgeScore.Remove(judgeId);
                 st.Buzzes--;
             }
             #endregion
@@ -62,11 +62,11 @@ namespace LanbeVex
 
                 // Each judge scores once per act; a second press is dropped until undo removes the
                 // entry.
-                if (ht.ContainsKey(judgeId))
+                if (htJudgeScore.ContainsKey(judgeId))
                     return;
 
-                ht.Add(judgeId, new Classes.JudgeScore());
-                ht[judgeId].JudgeId = judgeId;
+                htJudgeScore.Add(judgeId, new Classes.JudgeScore());
+                htJudgeScore[judgeId].JudgeId = judgeId;
                 #region Set Score
                 // A..D add to both Points and Score, while a buzz adds only to Score. For example,
                 // with A = 10 and Buzz = -5, one A and one buzz give Points 10 and Score 5.
@@ -76,33 +76,33 @@ namespace LanbeVex
                         st.Points += Convert.ToInt32(txtA.Text);
                         st.Score += Convert.ToInt32(txtA.Text);
                         pbxLstJudgeResults[judgeId - 1].Controls.Add(NewScore(txtA.Text));
-                        ht[judgeId].ScoreGiven = Convert.ToInt32(txtA.Text);
+                        htJudgeScore[judgeId].ScoreGiven = Convert.ToInt32(txtA.Text);
                         break;
 
                     case 3:
                         st.Points += Convert.ToInt32(txtB.Text);
                         st.Score += Convert.ToInt32(txtB.Text);
                         pbxLstJudgeResults[judgeId - 1].Controls.Add(NewScore(txtB.Text));
-                        ht[judgeId].ScoreGiven = Convert.ToInt32(txtB.Text);
+                        htJudgeScore[judgeId].ScoreGiven = Convert.ToInt32(txtB.Text);
                         break;
 
                     case 2:
                         st.Points += Convert.ToInt32(txtC.Text);
                         st.Score += Convert.ToInt32(txtC.Text);
                         pbxLstJudgeResults[judgeId - 1].Controls.Add(NewScore(txtC.Text));
-                        ht[judgeId].ScoreGiven = Convert.ToInt32(txtC.Text);
+                        htJudgeScore[judgeId].ScoreGiven = Convert.ToInt32(txtC.Text);
                         break;
 
                     case 1:
                         st.Points += Convert.ToInt32(txtD.Text);
                         st.Score += Convert.ToInt32(txtD.Text);
                         pbxLstJudgeResults[judgeId - 1].Controls.Add(NewScore(txtD.Text));
-                        ht[judgeId].ScoreGiven = Convert.ToInt32(txtD.Text);
+                        htJudgeScore[judgeId].ScoreGiven = Convert.ToInt32(txtD.Text);
                         break;
 
                     case 5:
                         st.Score += Convert.ToInt32(txtBuzz.Text);
-                        ht[judgeId].ScoreGiven = Convert.ToInt32(txtBuzz.Text);
+                        htJudgeScore[judgeId].ScoreGiven = Convert.ToInt32(txtBuzz.Text);
                         st.Buzzes++;
                         pbxLstJudgeResults[judgeId - 1].BackColor = Color.Red;
                         // Reaching the buzz limit exactly stops the media, then voting, each only
@@ -153,7 +153,7 @@ namespace LanbeVex
             // KeyNotFoundException and the scoreboard shows 0 for that judge.
             try
             {
-                frmScoreBoard.Instance.SetScore(judgeId.ToString(),ht[judgeId].ScoreGiven.ToString());
+                frmScoreBoard.Instance.SetScore(judgeId.ToString(),htJudgeScore[judgeId].ScoreGiven.ToString());
             }
             catch (System.Collections.Generic.KeyNotFoundException ex)
             {
@@ -377,7 +377,7 @@ namespace LanbeVex
         /// Clearing frmActivePerformance here is what lets the strike calls above fall into their
         /// null catch after the player closes.
         /// </summary>
-        private void vlcPlayer_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmActivePerformance_FormClosing(object sender, FormClosingEventArgs e)
         {
             PerformanceEnds();
             btnStartPerformance.Text = "Start Media";
@@ -437,9 +437,9 @@ namespace LanbeVex
         }
 
         /// <summary>
-        /// Returns false on any read or parse failure but still repopulates the grid from rData,
-        /// which then holds whatever it held before. DTD processing and external resolution are
-        /// turned off for the loaded file.
+        /// Returns false on any read or parse failure but still repopulates the grid from
+        /// performerList, which then holds whatever it held before. DTD processing and external
+        /// resolution are turned off for the loaded file.
         /// </summary>
         private bool DeserializeObjects(string FilePath)
         {
@@ -449,7 +449,7 @@ namespace LanbeVex
                 System.Xml.Serialization.XmlSerializer deserializer = new XmlSerializer(typeof(List<Performers>));
                 using (TextReader tr = new StreamReader(FilePath))
                 {
-                    rData = (List<Performers>)deserializer.Deserialize(XmlReader.Create(tr, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }));
+                    performerList = (List<Performers>)deserializer.Deserialize(XmlReader.Create(tr, new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }));
                     tr.Close();
                 }
                 deserializer = null;
@@ -475,8 +475,8 @@ namespace LanbeVex
         }
 
         /// <summary>
-        /// The grid is copied into rData before writing, so the file always reflects what is shown.
-        /// Rows with an empty name are skipped.
+        /// The grid is copied into performerList before writing, so the file always reflects what is
+        /// shown. Rows with an empty name are skipped.
         /// </summary>
         private bool SerializeObjects(string filePath)
         {
@@ -488,7 +488,7 @@ namespace LanbeVex
                 // The using block closes the file even when the serializer throws.
                 using (TextWriter tw = new StreamWriter(filePath))
                 {
-                    serializer.Serialize(tw, rData);
+                    serializer.Serialize(tw, performerList);
                     tw.Close();
                 }
                 serializer = null;
@@ -501,14 +501,14 @@ namespace LanbeVex
         }
         
         /// <summary>
-        /// Assumes rData has no more entries than MaxPerformers; extra entries index past the fixed
-        /// rows and throw.
+        /// Assumes performerList has no more entries than MaxPerformers; extra entries index past the
+        /// fixed rows and throw.
         /// </summary>
         private void PopulateGrid()
         {
             int i = 0;
             BuildEmptyGrid();
-            foreach (Performers lst in this.rData)
+            foreach (Performers lst in this.performerList)
             {
                 dgvPerformers.Rows[i].Cells["PerformerName"].Value = lst.PlayerName;
                 dgvPerformers.Rows[i].Cells["MediaFile"].Value = lst.MediaPath;
@@ -521,7 +521,7 @@ namespace LanbeVex
 
         private void LoadFromGrid()
         {
-            rData.Clear();
+            performerList.Clear();
             foreach (DataGridViewRow dr in dgvPerformers.Rows)
             {
                 Performers lst = new Performers();
@@ -531,7 +531,7 @@ namespace LanbeVex
                     {
                         lst.PlayerName = dr.Cells["PerformerName"].Value.ToString();
                         lst.MediaPath = Convert.ToString(dr.Cells["MediaFile"].Value);
-                        rData.Add(lst);
+                        performerList.Add(lst);
                     }
                 }
             }
@@ -543,17 +543,17 @@ namespace LanbeVex
         /// </summary>
         private void BrowseData(int RowIndex)
         {
-            bool bflag = true;
+            bool canBrowse = true;
             openFileDialog1.InitialDirectory = OldDir;
             
             if (RowIndex > 0) 
             {
                 if ((Convert.ToString(dgvPerformers.Rows[RowIndex - 1].Cells["MediaText"].Value).Trim().Equals("")))
                 {
-                    bflag = false;
+                    canBrowse = false;
                 }
             }
-            if (bflag)
+            if (canBrowse)
             {
                 if (!Convert.ToString(dgvPerformers.Rows[RowIndex].Cells["MediaFile"].Value).Trim().Equals(""))
                     openFileDialog1.InitialDirectory = Path.GetDirectoryName(dgvPerformers.Rows[RowIndex].Cells["MediaFile"].Value.ToString());
@@ -622,8 +622,7 @@ namespace LanbeVex
         {
             try
             {
-                DataGridViewRow drow = new DataGridViewRow();
-                drow = CloneWithValues(dgvPerformers.SelectedRows[0]);
+                DataGridViewRow drow = CloneWithValues(dgvPerformers.SelectedRows[0]);
                 dgvPerformers.Rows.RemoveAt(dgvPerformers.SelectedRows[0].Index);
                 dgvPerformers.Rows.Insert(destinationIndex, drow);
                 dgvPerformers.ClearSelection();

@@ -279,7 +279,7 @@ namespace LanbeVex
 
             //when media file is not specified and Any key is pressed to start performance
             frmActivePerformance = new MediaForm();
-            frmActivePerformance.FormClosing += vlcPlayer_FormClosing;
+            frmActivePerformance.FormClosing += frmActivePerformance_FormClosing;
             // A file with no extension is played as NonMedia, with no file check and no bio
             // update.
             if (!string.IsNullOrEmpty(fextension))
@@ -605,7 +605,7 @@ namespace LanbeVex
             sGameSetting.TotalJudges = Convert.ToInt32(txtJudges.Text);
             // The vote time is stored as the combo index, not the seconds, and is restored the
             // same way.
-            sGameSetting.postPerformanceVoteTime = Convert.ToInt32(cbxVoteTime.SelectedIndex);
+            sGameSetting.postPerformanceVoteTime = cbxVoteTime.SelectedIndex;
             sGameSetting.QuickTestNotes = txtQuickBox.Text;
             sGameSetting.FontSettings = Options.QFont;
             sGameSetting.TriviaCubes = rdbTriviaCubes.Checked;
@@ -681,7 +681,7 @@ namespace LanbeVex
 
             if (sGameSetting.PlayerList != null && sGameSetting.PlayerList.Count > 0)
             {
-                rData = sGameSetting.PlayerList;
+                performerList = sGameSetting.PlayerList;
                 PopulateGrid();
             }
 

@@ -31,7 +31,7 @@ namespace LanbeVex
         private int MaxPerformers = 50;
         private CountDown.CountDown performanceTimer;
         private CountDown.CountDown postPerformanceVoteTimer; 
-        private List<Classes.Performers> rData;
+        private List<Classes.Performers> performerList;
         private LanbeVex.Forms.MediaForm frmActivePerformance = null;
         private System.Timers.Timer tmrVoteFlash = new System.Timers.Timer();
         private System.Timers.Timer tmrVoteDelay = new System.Timers.Timer();
@@ -210,7 +210,7 @@ namespace LanbeVex
             initializeJudgeResults();
 
 
-            rData = new List<Classes.Performers>();
+            performerList = new List<Classes.Performers>();
             piclist = new List<string>(); //list image formats
             piclist.Add(".jpg");
             piclist.Add(".jpeg");
@@ -265,13 +265,13 @@ namespace LanbeVex
         {
             // Clicking a judge box only works while voting is running, which is when the vote
             // button no longer reads "Start".
-            if (btnStartVote.Text.ToString().StartsWith("Start"))
+            if (btnStartVote.Text.StartsWith("Start"))
                 return;
-            PictureBox label = (PictureBox)sender;
+            PictureBox box = (PictureBox)sender;
             // A red box means the judge has already struck, so clicking it requests an undo
             // instead of another strike.
-            boolUndo = label.BackColor == Color.Red ? true : false;
-            Wireless.Transceiver.FakeBuzzIn(Convert.ToInt32(label.Name), Buttons.Judge);
+            boolUndo = box.BackColor == Color.Red;
+            Wireless.Transceiver.FakeBuzzIn(Convert.ToInt32(box.Name), Buttons.Judge);
         }
 
         private void voteFlash(object sender, ElapsedEventArgs e)
@@ -396,14 +396,14 @@ namespace LanbeVex
             // Handset events can arrive off the UI thread, so they are marshalled before any
             // control is changed.
             if (InvokeRequired)
-                Invoke(new Action<Wireless.Transceiver.RemoteEventArgs>(MethodToUpdateUI), new object[] { e });
+                Invoke(new Action<Wireless.Transceiver.RemoteEventArgs>(RemoteCommand), new object[] { e });
             else
-                MethodToUpdateUI(e);
+                RemoteCommand(e);
         }
 
         #endregion
 
-        private void MethodToUpdateUI(Wireless.Transceiver.RemoteEventArgs e)
+        private void RemoteCommand(Wireless.Transceiver.RemoteEventArgs e)
         {
             // Handset presses are dropped completely while voting is off.
             if(votingEnabled)

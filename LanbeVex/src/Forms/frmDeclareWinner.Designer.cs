@@ -126,12 +126,12 @@ namespace LanbeVex.Forms
             this.KeyPreview = true;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "frmPerformerName";
+            this.Name = "frmDeclareWinner";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = " ";
             this.TopMost = true;
-            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.frmPerformerName_KeyUp);
+            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.frmDeclareWinner_KeyUp);
             this.tableLayoutPanel1.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
             this.ResumeLayout(false);

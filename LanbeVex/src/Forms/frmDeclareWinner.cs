@@ -51,7 +51,7 @@ namespace LanbeVex.Forms
         }
 
         //---------------------------------------------------------------------- 
-        private void frmPerformerName_KeyUp(object sender, KeyEventArgs e)
+        private void frmDeclareWinner_KeyUp(object sender, KeyEventArgs e)
         {
             // KeyPreview is set in the designer, so Y and N reach the form even while a button has
             // focus.
