@@ -207,7 +207,7 @@ namespace LanbeVex
                 }
                 btnStartPerformance.Text = "Start Media";
 
-                string lExtractPath = null;
+                string lMp3Path = null;
                 string lCdgPath = null;
 
                 try
@@ -218,8 +218,8 @@ namespace LanbeVex
                         // not just the ".zip" suffix, so "song.zip" becomes "song." and the
                         // extracted companions are "song.mp3" and "song.cdg"; a base name ending
                         // in one of those letters would be shortened as well.
-                        lCdgPath = lExtractPath = dgvPerformers.Rows[0].Cells["MediaFile"].Value.ToString().TrimEnd('z', 'i', 'p', 'Z', 'I', 'P');
-                        lExtractPath += "mp3";
+                        lCdgPath = lMp3Path = dgvPerformers.Rows[0].Cells["MediaFile"].Value.ToString().TrimEnd('z', 'i', 'p', 'Z', 'I', 'P');
+                        lMp3Path += "mp3";
                         lCdgPath += "cdg";
                     }
                 }
@@ -231,12 +231,12 @@ namespace LanbeVex
                 frmActivePerformance.StopMedia();
                 frmActivePerformance.Close();
 
-                if (!string.IsNullOrEmpty(lExtractPath))
+                if (!string.IsNullOrEmpty(lMp3Path))
                 {
                     // The extracted mp3 and cdg are deleted only after the media form has been
                     // stopped and closed, because the player may still hold the files open until
                     // then.
-                    File.Delete(lExtractPath);
+                    File.Delete(lMp3Path);
                     File.Delete(lCdgPath);
                 }
             }
